@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using xiAPI.NET;
+using xiApi.NET;
 using Image = System.Drawing.Image;
 
 namespace xiAPI.NET_Capture_images_to_file
