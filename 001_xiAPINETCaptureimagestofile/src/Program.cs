@@ -40,16 +40,18 @@ namespace xiAPI.NET_Capture_images_to_file
 
             try
             {
-                initilization(cam);
+                try
+                {
+                    initilization(cam);
 
-                takeImage();
-                saveImage();
-
-                finalization();
+                    takeImage();
+                    saveImage();
+                }
+                finally { finalization(); }
             }
             catch (Exception ex)
             {
-                // Any step that throws skips the remaining steps, including Close, and only the
+                // Any step that throws skips the remaining steps but Close, and only the
                 // message is printed.
                 Console.WriteLine("ERR:  " + ex.Message);
             }

@@ -56,10 +56,10 @@ namespace xiApi.NET
             image.UnlockBits(data);
         }
 
-        /// <summary>Closes the camera.</summary>
+        /// <summary>Closes the camera, if it was opened; this also stops acquisition.</summary>
         public void Close()
         {
-            device.Close();
+            device?.Close();
         }
     }
 }
